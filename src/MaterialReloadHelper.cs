@@ -32,15 +32,16 @@ namespace Utility
 
 			}
 
-			if (OriginMaterial != null)
+			Material material = MaterialType == MaterialTypeConfig.Origin ? OriginMaterial : MaterialType == MaterialTypeConfig.Diffuse ? MaterialReloadManager.Instance.DiffuseMaterial : MaterialReloadManager.Instance.DefaultMaterial;
+			if (material != null)
 			{
 				if(transform is RectTransform)
 				{
-					GetComponent<UnityEngine.UI.Image>().material = OriginMaterial;
+					GetComponent<UnityEngine.UI.Image>().material = material;
 				}
 				else
 				{
-					GetComponent<SpriteRenderer>().sharedMaterial = OriginMaterial;
+					GetComponent<SpriteRenderer>().sharedMaterial = material;
 				}
 			}
 		}
