@@ -18,8 +18,8 @@ namespace Utility
 		{
 			m_BackPanel = GameObject.Find ("Background");
 			
-			Renderer render = m_BackPanel.GetComponent<Renderer>();
-			m_Movie = (MovieTexture)render.material.mainTexture;
+			Renderer renderer = m_BackPanel.GetComponent<Renderer>();
+			m_Movie = (MovieTexture)renderer.material.mainTexture;
 			AudioSource audioSource = m_BackPanel.GetComponent<AudioSource> ();
 			audioSource.clip = m_Movie.audioClip;
 			
